@@ -53,7 +53,7 @@ public class spoon_drag : MonoBehaviour {
 			if(curPosition.x > -0.47f && curPosition.y > -2.04f && curPosition.x < 3.52f && curPosition.y < 0.57f){
 				Destroy (GameObject.Find("tray").GetComponent<spoon_drag>());
 				gameObject.transform.localPosition = new Vector2 (1.71f , -2.05f);
-				GameObject.Find("Cupbaking").GetComponent<cupbaking>().shownext();
+				GameObject.Find("Cupbaking").GetComponent<cupbaking>().settray();
 
 			}
 
@@ -63,6 +63,7 @@ public class spoon_drag : MonoBehaviour {
 				GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
 				Destroy (GameObject.Find("baked").GetComponent<spoon_drag>());
 				gameObject.transform.localPosition = new Vector2 (-3.269329f , -1.140024f );
+				GameObject.Find("Cupbaking").GetComponent<cupbaking>().shownext();
 			}
 
 		}

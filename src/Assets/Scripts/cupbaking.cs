@@ -31,7 +31,7 @@ public class cupbaking : MonoBehaviour {
 
 		if(GameManager.Instance.timecount==10)
 		{
-			GameObject.Find ("tray").AddComponent<tray_drag>();
+			GameObject.Find ("tray").AddComponent<spoon_drag>();
 		 	downArrow(-3.12f,0.4f);
 		}
 
@@ -90,7 +90,7 @@ public class cupbaking : MonoBehaviour {
 			GameObject.Find ("door").GetComponent<BoxCollider>().enabled =true;
 			tchange.SetActive(false);
 			GameObject.Find ("baked").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,1);
-			GameObject.Find("baked").AddComponent<tray_drag>();
+			GameObject.Find("baked").AddComponent<spoon_drag>();
 			downArrow(1.44f,0.37f);
 		}
 
