@@ -3,6 +3,6 @@ using UnityEngine;
 // The arrow bobbing down, on until iTween.Stop.
 public class DownArrowEffect : MonoBehaviour {
 	void Start () {
-		iTween.MoveTo (gameObject, iTween.Hash ("y", gameObject.transform.position.y - 0.3f, "time", 0.5f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+		iTween.PunchPosition (gameObject, iTween.Hash ("y", -0.3f, "speed", 2f, "looptype", iTween.LoopType.loop));
 	}
 }

@@ -31,7 +31,8 @@ public class iTween : MonoBehaviour
 
 	public static void ScaleTo(GameObject target, Hashtable args) { Launch(target, "scale", args); }
 
-	// A shake by "x"/"y" that comes back to where it started, once a 1 / "speed" seconds.
+	// A push by "x"/"y" and back to where it started, in 1 / "speed" seconds; it adds to
+	// what other tweens do to the position.
 	public static void PunchPosition(GameObject target, Hashtable args) { Launch(target, "punch", args); }
 
 	public static void Pause(GameObject target)
@@ -95,7 +96,7 @@ public class iTween : MonoBehaviour
 		if (t > 1f - 1e-4f) t = 1f;
 		if (kind == "punch")
 		{
-			float shake = (float)Math.Sin(4 * Math.PI * t) * (1 - t);
+			float shake = (float)Math.Sin(Math.PI * t);
 			Vector3 now = new Vector3(to.x * shake, to.y * shake, 0);
 			Value = Value + now - punched;
 			punched = now;
