@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is static: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Plays a screen through the engine stand-in, as the example does, and keeps what it prints.
+public abstract class Play
+{
+	protected readonly StringWriter log = new StringWriter();
+
+	protected Play() { Console.SetOut(log); }
+
+	protected static tk2dSprite Sprite(string name) { return GameObject.Find(name).GetComponent<tk2dSprite>(); }
+
+	protected static void Hide(params string[] names)
+	{
+		foreach (string name in names) Sprite(name).color = new Color(1, 1, 1, 0);
+	}
+
+	protected static Vector3 Position(string name) { return GameObject.Find(name).transform.position; }
+
+	protected static void At(float x, float y, string name)
+	{
+		Assert.Equal(x, Position(name).x, 4);
+		Assert.Equal(y, Position(name).y, 4);
+	}
+}
