@@ -15,11 +15,11 @@ public class mixing_drag : final_drag {
 		return curPosition.x > -1.0f && curPosition.y > -2.2f && curPosition.x < 2.5f && curPosition.y < 0.0f;
 	}
 	protected virtual void work () {
-		string work = gameObject.transform.name + "work";
-		if (gameObject.transform.name == "sugarbowl") work = "sugarwork";
-		if (gameObject.transform.name == "meltedbutter") work = "butterwork";
-		if (gameObject.transform.name == "beater") work = "onbtn";
-		GameObject.Find (scene).SendMessage (work);
+		string message = gameObject.transform.name + "work";
+		if (gameObject.transform.name == "sugarbowl") message = "sugarwork";
+		if (gameObject.transform.name == "meltedbutter") message = "butterwork";
+		if (gameObject.transform.name == "beater") message = "onbtn";
+		GameObject.Find (scene).SendMessage (message);
 	}
 	void drop () {
 		GameObject.Find (arrow).GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);

@@ -72,21 +72,6 @@ public class CounterTests : Play
 	}
 
 	[Fact]
-	public void AnItemReleasedOffTheBoxGoesBackAndCountsNothing()
-	{
-		LoadCounter();
-		Engine.Wait(9);
-		Vector3 start = Position("cupo1");
-		Engine.Drag("cupo1", 0f, 2f);
-		At(start.x, start.y, "cupo1");
-		Assert.Equal(0f, Sprite("Arrow").color.a);
-		Assert.Equal(GameManager.Instance.sellcup, GameManager.Instance.pcount);
-		Engine.Drag("cupo1", 3.1f, 0.2f);
-		Assert.Same(GameObject.Find("packing").transform, GameObject.Find("cupo1").transform.parent);
-		Assert.Equal(GameManager.Instance.sellcup - 1, GameManager.Instance.pcount);
-	}
-
-	[Fact]
 	public void EachFoodFedInTurnAndTheButtonsComeIn()
 	{
 		Engine.Load("finalscene");

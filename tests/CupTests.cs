@@ -8,22 +8,17 @@ public class CupTests : Play
 	{
 		Engine.Load("cupmixing");
 		Hide("material");
-		Engine.Drag("salt", 0.8f, -1f);
-		Engine.Wait(6);
+		Pour("salt", 6);
 		At(7.207452f, 0.7357849f, "salt");
 		Assert.Empty(GameObject.Find("salt").GetComponents<iTween>());
 		Assert.True(GameObject.Find("hurrah").GetComponent<AudioSource>().isPlaying);
-		Engine.Drag("milk", 0.8f, -1f);
-		Engine.Wait(7);
+		Pour("milk", 7);
 		Assert.Equal(0.1f, GameObject.Find("items").transform.localScale.y, 4);
-		Engine.Drag("bottel", 0.8f, -1f);
-		Engine.Wait(7);
-		Engine.Drag("flour", 0.8f, -1f);
-		Engine.Wait(7);
+		Pour("bottel", 7);
+		Pour("flour", 7);
 		Engine.Click("eggopen", "eggbtn");
 		Engine.Wait(1.5f);
-		Engine.Drag("egg", 0.8f, -1f);
-		Engine.Wait(6);
+		Pour("egg", 6);
 		Engine.Drag("beater", 0.8f, -1f);
 		Engine.Click("beater", "betarstart");
 		Engine.Wait(15);

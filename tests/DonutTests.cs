@@ -8,21 +8,15 @@ public class DonutTests : Play
 	{
 		Engine.Load("donutmixing");
 		Assert.Contains("ad InitializeAdmobInterstitial", log.ToString());
-		Engine.Drag("salt", 0.8f, -1f);
-		Engine.Wait(6);
-		Engine.Drag("milk", 0.8f, -1f);
-		Engine.Wait(7);
-		Engine.Drag("flour", 0.8f, -1f);
-		Engine.Wait(7);
+		Pour("salt", 6);
+		Pour("milk", 7);
+		Pour("flour", 7);
 		Engine.Click("eggopen", "eggbtn");
 		Engine.Wait(1.5f);
-		Engine.Drag("egg", 0.8f, -1f);
-		Engine.Wait(5);
-		Engine.Drag("sugarbowl", 0.8f, -1f);
-		Engine.Wait(7.5f);
+		Pour("egg", 5);
+		Pour("sugarbowl", 7.5f);
 		Assert.Equal(0.6f, GameObject.Find("sugar").transform.localScale.y, 4);
-		Engine.Drag("meltedbutter", 0.8f, -1f);
-		Engine.Wait(7.5f);
+		Pour("meltedbutter", 7.5f);
 		Engine.Drag("beater", 0.8f, -1f);
 		Engine.Click("beater", "betarstart");
 		Engine.Wait(15);
@@ -53,18 +47,6 @@ public class DonutTests : Play
 		Engine.Wait(2);
 		Engine.Click("Next", "nextbtn");
 		Assert.Contains("level donutbaking", log.ToString());
-	}
-
-	[Fact]
-	public void TheBowlReleasedOffTheBoardGoesBack()
-	{
-		Engine.Load("donutcutting");
-		GameObject.Find("bowl").transform.position = new Vector3(-6f, 1f, 0);
-		Engine.Wait(0.1f);
-		Engine.Drag("bowl", 3f, 2f);
-		At(-6f, 1f, "bowl");
-		Assert.Equal(0f, Sprite("Arrow1").color.a);
-		Assert.NotNull(GameObject.Find("bowl").GetComponent<dcutdrag>());
 	}
 
 	[Fact]

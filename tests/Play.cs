@@ -20,6 +20,13 @@ public abstract class Play
 		foreach (string name in names) Sprite(name).color = new Color(1, 1, 1, 0);
 	}
 
+	// Drops an item into the mixing bowl and waits for its pour.
+	protected static void Pour(string item, float seconds)
+	{
+		Engine.Drag(item, 0.8f, -1f);
+		Engine.Wait(seconds);
+	}
+
 	protected static Vector3 Position(string name) { return GameObject.Find(name).transform.position; }
 
 	protected static void At(float x, float y, string name)
