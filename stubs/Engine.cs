@@ -53,12 +53,12 @@ namespace UnityEngine
 		{
 			GameObject gameObject = GameObject.Find(name);
 			Input.mousePosition = gameObject.transform.position;
-			Send(gameObject, "OnMouseDown", null);
+			gameObject.Receive("OnMouseDown", null);
 			Frame();
 			Input.mousePosition = new Vector3(x, y, 0);
-			Send(gameObject, "OnMouseDrag", null);
+			gameObject.Receive("OnMouseDrag", null);
 			Frame();
-			Send(gameObject, "OnMouseUp", null);
+			gameObject.Receive("OnMouseUp", null);
 			Frame();
 		}
 
@@ -71,16 +71,8 @@ namespace UnityEngine
 			BoxCollider colliderA = GameObject.Find(a).GetComponent<BoxCollider>();
 			BoxCollider colliderB = GameObject.Find(b).GetComponent<BoxCollider>();
 			if (colliderA == null || colliderB == null || !colliderA.enabled || !colliderB.enabled) return;
-			Send(colliderA.gameObject, message, colliderB);
-			Send(colliderB.gameObject, message, colliderA);
-		}
-
-		static void Send(GameObject gameObject, string message, object value)
-		{
-			foreach (Component component in gameObject.components.ToArray())
-			{
-				if (component is MonoBehaviour) ((MonoBehaviour)component).Receive(message, value);
-			}
+			colliderA.gameObject.Receive(message, colliderB);
+			colliderB.gameObject.Receive(message, colliderA);
 		}
 
 		public static void Wait(float seconds)
