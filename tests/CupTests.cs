@@ -24,9 +24,7 @@ public class CupTests : Play
 		Engine.Wait(15);
 		Assert.Equal(0f, Sprite("items").color.a, 3);
 		Assert.Equal(1f, Sprite("material").color.a, 3);
-		At(3.466926f, -0.68f, "Next");
-		Engine.Click("Next", "nextbtn");
-		Assert.Contains("level mouldingcup", log.ToString());
+		NextLoads(3.466926f, -0.68f, "mouldingcup");
 	}
 
 	[Fact]
@@ -59,9 +57,7 @@ public class CupTests : Play
 			Assert.Equal(1f, Sprite("band" + band).color.a);
 			if (band < 6) Assert.Equal(0f, Sprite("band" + (band + 1)).color.a);
 		}
-		At(3.466926f, 0.64f, "Next");
-		Engine.Click("Next", "nextbtn");
-		Assert.Contains("level cupbaking", log.ToString());
+		NextLoads(3.466926f, 0.64f, "cupbaking");
 	}
 
 	[Fact]
@@ -118,9 +114,7 @@ public class CupTests : Play
 		Engine.Click("door", "ovenbtn");
 		Engine.Drag("baked", -3f, -1f);
 		Engine.Wait(2);
-		At(3.466926f, 0.64f, "Next");
-		Engine.Click("Next", "nextbtn");
-		Assert.Contains("level cupdecoration", log.ToString());
+		NextLoads(3.466926f, 0.64f, "cupdecoration");
 	}
 
 	[Fact]

@@ -20,9 +20,7 @@ public class DonutTests : Play
 		Engine.Drag("beater", 0.8f, -1f);
 		Engine.Click("beater", "betarstart");
 		Engine.Wait(15);
-		At(3.466926f, -0.68f, "Next");
-		Engine.Click("Next", "nextbtn");
-		Assert.Contains("level fridgescene", log.ToString());
+		NextLoads(3.466926f, -0.68f, "fridgescene");
 	}
 
 	[Fact]
@@ -75,9 +73,7 @@ public class DonutTests : Play
 			if (box < 3) Assert.Equal(0f, Sprite("donut" + (box + 1) + "s").color.a);
 		}
 		Engine.Wait(3);
-		At(3.56f, 0.73f, "Next");
-		Engine.Click("Next", "nextbtn");
-		Assert.Contains("level donutdecoration", log.ToString());
+		NextLoads(3.56f, 0.73f, "donutdecoration");
 	}
 
 	[Fact]

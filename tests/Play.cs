@@ -27,6 +27,14 @@ public abstract class Play
 		Engine.Wait(seconds);
 	}
 
+	// Next has come in at (x, y), and tapping it loads the level.
+	protected void NextLoads(float x, float y, string level)
+	{
+		At(x, y, "Next");
+		Engine.Click("Next", "nextbtn");
+		Assert.Contains("level " + level, log.ToString());
+	}
+
 	protected static Vector3 Position(string name) { return GameObject.Find(name).transform.position; }
 
 	protected static void At(float x, float y, string name)
