@@ -89,7 +89,7 @@ namespace UnityEngine
 				foreach (Component component in gameObject.components.ToArray())
 				{
 					MonoBehaviour behaviour = component as MonoBehaviour;
-					if (behaviour == null || !behaviour.enabled || !gameObject.activeSelf || !gameObject.components.Contains(behaviour) || !objects.Contains(gameObject)) continue;
+					if (behaviour == null || !behaviour.enabled || !gameObject.activeSelf || !objects.Contains(gameObject)) continue;
 					if (!behaviour.started)
 					{
 						behaviour.started = true;
