@@ -1,8 +1,8 @@
 using UnityEngine;
 
 // Drags an item into the bowl: the Arrow shows while it is dragged; dropped in the bowl,
-// the item loses its drag and its work is called on the scene's object; released
-// elsewhere, it goes back and the Arrow hides.
+// the Arrow hides, the item loses its drag and its work is called on the scene's object;
+// released elsewhere, it goes back and the Arrow hides.
 public class mixing_drag : final_drag {
 	protected override void Start () {
 		base.Start ();
@@ -24,6 +24,7 @@ public class mixing_drag : final_drag {
 	void drop () {
 		GameObject.Find (arrow).GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 		if (inside (gameObject.transform.position)) {
+			hidearrow ();
 			Destroy (this);
 			work ();
 		}

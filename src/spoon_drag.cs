@@ -15,7 +15,7 @@ public class spoon_drag : MonoBehaviour {
 		GameObject.Find ("smaterial").GetComponent<tk2dSprite>().SortingOrder = 51;
 		GameObject.Find ("spoonf").GetComponent<tk2dSprite>().SortingOrder = 52;
 		}
-		if (gameObject.transform.name == "tray" && GameManager.Instance.timecount == 15)
+		if (gameObject.transform.name == "tray" && GameManager.Instance.timecount == 10)
 		{
 			GameObject.Find ("Cupbaking").GetComponent<cupbaking> ().downArrow(1.72f, 0.4f);
 
@@ -79,7 +79,7 @@ public class spoon_drag : MonoBehaviour {
 			GameObject.Find ("spoonf").GetComponent<tk2dSprite>().SortingOrder = 9;
 			gameObject.transform.localPosition = new Vector2 (1.518647f , 1.437256f );
 		}
-		if (gameObject.transform.name == "tray" && GameManager.Instance.timecount == 15)
+		if (gameObject.transform.name == "tray" && GameManager.Instance.timecount == 10)
 		{
 			GameObject.Find ("Cupbaking").GetComponent<cupbaking> ().downArrow(-3.12f, 0.4f);
 

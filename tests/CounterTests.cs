@@ -22,6 +22,7 @@ public class CounterTests : Play
 		Engine.Wait(3);
 		for (int donut = 1; donut <= donuts; donut++) Engine.Drag("donuto" + donut, 3.1f, 0.2f);
 		Engine.Wait(3);
+		Assert.Equal(0f, Sprite("Arrow").color.a);
 		Assert.Equal((cups * 5 + donuts * 10).ToString(), GameObject.Find("text").GetComponent<tk2dTextMesh>().text);
 		Engine.Click("100", "btn100");
 		Engine.Wait(3);

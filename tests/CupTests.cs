@@ -99,6 +99,8 @@ public class CupTests : Play
 		Engine.Load("cupbaking");
 		Hide("baked");
 		Engine.Click("door", "ovenbtn");
+		GameObject.Find("tray").SendMessage("OnMouseDown");
+		Assert.Equal(1.72f, Position("Arrow").x);
 		Engine.Drag("tray", 1.5f, -1f);
 		Engine.Wait(2);
 		At(1.656301f, -0.864849f, "tray");
@@ -156,7 +158,12 @@ public class CupTests : Play
 		Engine.Click("btn2", "changebar", 2);
 		Assert.True(GameObject.Find("sauce1o").activeSelf);
 		Assert.False(GameObject.Find("fruito").activeSelf);
-		Engine.Click("sauce3", "changesauce", 3);
+		for (int sauce = 1; sauce <= 3; sauce++)
+		{
+			Engine.Click("sauce" + sauce, "changesauce", sauce);
+			Engine.Wait(0.25f);
+		}
+		Assert.InRange(GameObject.Find("btn1").transform.localScale.x, 1f, 1.1f);
 		Engine.Click("btn1", "changebar", 1);
 		Engine.Click("fruit2", "changefruite", 2);
 		Engine.Click("btn4", "changebar", 4);

@@ -103,6 +103,7 @@ public class DonutTests : Play
 		Engine.Click("btn1", "changebar", 1);
 		Engine.Wait(0.1f);
 		Assert.InRange(GameObject.Find("fruite1").transform.localScale.x, 0f, 0.5f);
+		Engine.Click("btn1", "changebar", 1);
 		Engine.Wait(1);
 		for (int item = 1; item <= 4; item++) Assert.Equal(1f, GameObject.Find("fruite" + item).transform.localScale.x);
 		Engine.Click("sauce2", "changesauce", 2);
