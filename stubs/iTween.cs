@@ -1,7 +1,8 @@
 // Stand-in for iTween, a small working replacement written from its callers: each
 // tween is a component on the object it moves and runs on the engine's frames, on
 // its own clock. After its delay it goes from where the object is then to the
-// target by the ease type, ends exactly on the target and sends its oncomplete.
+// target by the ease type, ends exactly on the target and sends its oncomplete; a
+// loop waits its delay again before each round.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -109,7 +110,7 @@ public class iTween : MonoBehaviour
 		if (t < 1f) return;
 		if (args.ContainsKey("looptype") && (LoopType)args["looptype"] != LoopType.none)
 		{
-			elapsed = delay;
+			elapsed = 0;
 			if ((LoopType)args["looptype"] == LoopType.pingPong)
 			{
 				Vector3 back = from;

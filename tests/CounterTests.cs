@@ -79,6 +79,8 @@ public class CounterTests : Play
 		foreach (string food in new[] { "cupo1", "cupo2", "donuto1", "donuto2" }) Engine.Add(food, "eatingthing");
 		for (int box = 1; box <= 4; box++) Engine.Tag("box" + box, "eating");
 		Engine.Wait(0.1f);
+		Engine.Enter("cupo1", "box1");
+		Assert.NotNull(GameObject.Find("chracter2").GetComponent<BoxCollider>());
 		string[,] turns = { { "cupo1", "box2", "1.54" }, { "cupo2", "box1", "-1.73" }, { "donuto1", "box3", "-2.92" }, { "donuto2", "box4", "" } };
 		for (int turn = 0; turn < 4; turn++)
 		{

@@ -8,7 +8,9 @@ public class CupTests : Play
 	{
 		Engine.Load("cupmixing");
 		Hide("material");
-		Pour("salt", 6);
+		Pour("salt", 3.5f);
+		Assert.Equal(0.17357849f, Position("salt").y, 3);
+		Engine.Wait(2.5f);
 		At(7.207452f, 0.7357849f, "salt");
 		Assert.Empty(GameObject.Find("salt").GetComponents<iTween>());
 		Assert.True(GameObject.Find("hurrah").GetComponent<AudioSource>().isPlaying);

@@ -46,7 +46,7 @@ public class eatingthing : MonoBehaviour {
 	void OnTriggerEnter (Collider other )
 	{
 		if (other.gameObject.tag == "eating") {
-			if(other.gameObject.transform.name == "box2")
+			if(other.gameObject.transform.name == "box2" && gameObject.transform.name == "cupo1")
 			{
 				
 				GameObject.Find("cupo1").transform.localPosition = new Vector2(2.818045f , -0.09697253f);
@@ -60,7 +60,7 @@ public class eatingthing : MonoBehaviour {
 				GameObject.Find("Finalscene").GetComponent<finalscene>().downArrow(1.54f , 0.11f );
 			}
 			
-			if(other.gameObject.transform.name == "box1")
+			if(other.gameObject.transform.name == "box1" && gameObject.transform.name == "cupo2")
 			{
 				GameObject.Find("cupo2").transform.localPosition = new Vector2( 1.317688f , -0.2655065f);
 				Destroy(GameObject.Find("cupo2").GetComponent<final_drag>());
@@ -75,7 +75,7 @@ public class eatingthing : MonoBehaviour {
 				
 			}
 			
-			if(other.gameObject.transform.name == "box3")
+			if(other.gameObject.transform.name == "box3" && gameObject.transform.name == "donuto1")
 			{
 				GameObject.Find("donuto1").transform.localPosition = new Vector2(-1.641287f , -0.1459951f);
 				Destroy(GameObject.Find("donuto1").GetComponent<final_drag>());
@@ -88,7 +88,7 @@ public class eatingthing : MonoBehaviour {
 				GameObject.Find("Finalscene").GetComponent<finalscene>().downArrow(-2.92f , 0.11f );
 			}
 			
-			if(other.gameObject.transform.name == "box4")
+			if(other.gameObject.transform.name == "box4" && gameObject.transform.name == "donuto2")
 			{
 				GameObject.Find("donuto2").transform.localPosition = new Vector2(-3.205602f , -0.2666627f);
 				GameObject.Find("didit").GetComponent<AudioSource>().Play();
