@@ -32,9 +32,9 @@ public class changeside : MonoBehaviour {
 
 				
 				
-				(GameObject.Find("blue").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+				GameObject.Find("blue").GetComponent<ParticleSystem>().Play(); 
 
-				(GameObject.Find("hurrah").GetComponent("AudioSource") as AudioSource).Play();
+				GameObject.Find("hurrah").GetComponent<AudioSource>().Play();
 
 				GameObject.Find("donut1").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,0);
 				GameObject.Find("donut1s").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,1);
@@ -48,9 +48,9 @@ public class changeside : MonoBehaviour {
 				iTween.Pause(GameObject.Find("donut2"));
 				 
 				
-				(GameObject.Find("red").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+				GameObject.Find("red").GetComponent<ParticleSystem>().Play(); 
 
-				(GameObject.Find("hurrah").GetComponent("AudioSource") as AudioSource).Play(); 
+				GameObject.Find("hurrah").GetComponent<AudioSource>().Play(); 
 
 				GameObject.Find("donut2").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,0);
 				GameObject.Find("donut2s").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,1);
@@ -64,9 +64,9 @@ public class changeside : MonoBehaviour {
 				iTween.Pause(GameObject.Find("donut3"));
 
 				
-				(GameObject.Find("yellow").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+				GameObject.Find("yellow").GetComponent<ParticleSystem>().Play(); 
 
-				(GameObject.Find("hurrah").GetComponent("AudioSource") as AudioSource).Play(); 
+				GameObject.Find("hurrah").GetComponent<AudioSource>().Play(); 
 
 				GameObject.Find("donut3").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,0);
 				GameObject.Find("donut3s").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,1);

@@ -4,8 +4,8 @@ public class cupbaking : MonoBehaviour {
 	public GameObject tchange;
 	// Use this for initialization
 	void  Start (){
-		(GameObject.Find("letsplay").GetComponent("AudioSource") as AudioSource).Play();
-		(GameObject.Find("green").GetComponent("ParticleSystem") as ParticleSystem).Play();  
+		GameObject.Find("letsplay").GetComponent<AudioSource>().Play();
+		GameObject.Find("green").GetComponent<ParticleSystem>().Play();  
 		GameObject.Find("Arrow").AddComponent<DownArrowEffect>();
 		GameManager.Instance.timecount=10;
 	}
@@ -22,8 +22,8 @@ public class cupbaking : MonoBehaviour {
 
 	void ovenbtn()
 	{
-		(GameObject.Find("amazing").GetComponent("AudioSource") as AudioSource).Play();
-		(GameObject.Find("green").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+		GameObject.Find("amazing").GetComponent<AudioSource>().Play();
+		GameObject.Find("green").GetComponent<ParticleSystem>().Play(); 
 		GameObject.Find ("door").GetComponent<tk2dButton>().enabled =false;
 		GameObject.Find ("door").GetComponent<BoxCollider>().enabled =false;
 		GameObject.Find ("door").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,0);
@@ -41,8 +41,8 @@ public class cupbaking : MonoBehaviour {
 
 	void closedoor()
 	{
-		(GameObject.Find("amazing").GetComponent("AudioSource") as AudioSource).Play();
-		(GameObject.Find("blue").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+		GameObject.Find("amazing").GetComponent<AudioSource>().Play();
+		GameObject.Find("blue").GetComponent<ParticleSystem>().Play(); 
 		GameObject.Find ("door").GetComponent<tk2dSprite>().SortingOrder =20;
 		GameObject.Find ("opendoor").GetComponent<tk2dButton>().enabled =false;
 		GameObject.Find ("door").GetComponent<tk2dSprite>().color =  new Color(1.0f,1.0f,1.0f,1);
@@ -54,8 +54,8 @@ public class cupbaking : MonoBehaviour {
 	
 	public void settray()
 	{
-		(GameObject.Find("rbest").GetComponent("AudioSource") as AudioSource).Play();
-		(GameObject.Find("green").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+		GameObject.Find("rbest").GetComponent<AudioSource>().Play();
+		GameObject.Find("green").GetComponent<ParticleSystem>().Play(); 
 		GameObject.Find ("opendoor").GetComponent<tk2dButton>().enabled =true;
 		iTween.MoveTo(GameObject.Find("tray"), iTween.Hash("x",1.656301,"y",-0.864849,"delay",0.4f,"time",1f,"easetype", iTween.EaseType.linear,"oncomplete", "","oncompletetarget", gameObject));
 		downArrow(4.08f,0.43f);
@@ -65,7 +65,7 @@ public class cupbaking : MonoBehaviour {
 	{
 		GameObject.Find ("Arrow").GetComponent<tk2dSprite>().color = new Color(1.0f,1.0f,1.0f,0);
 		GameObject.Find ("btnon").GetComponent<tk2dButton>().enabled =false;
-		(GameObject.Find("clocksound").GetComponent("AudioSource") as AudioSource).Play();
+		GameObject.Find("clocksound").GetComponent<AudioSource>().Play();
 		timer();
 
 		
@@ -119,8 +119,8 @@ public class cupbaking : MonoBehaviour {
 	
 	public void shownext()
 	{
-		(GameObject.Find("d1").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
-		(GameObject.Find("d2").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+		GameObject.Find("d1").GetComponent<ParticleSystem>().Play(); 
+		GameObject.Find("d2").GetComponent<ParticleSystem>().Play(); 
 		GameObject.Find ("Arrow").GetComponent<tk2dSprite>().color = new Color(1.0f,1.0f,1.0f,0);
 		iTween.MoveTo(GameObject.Find("Next"),iTween.Hash("x",3.466926,"y",0.64,"delay", 0.5f,"time",1f,"easetype", iTween.EaseType.easeOutElastic,"oncomplete", "","oncompletetarget", gameObject));
 		GameObject.Find("Next").AddComponent<ScaleBtnEffect>();	 

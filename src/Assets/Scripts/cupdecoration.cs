@@ -9,7 +9,7 @@ public class cupdecoration : MonoBehaviour {
 	// Use this for initialization
 	void Start (){
 		
-		(GameObject.Find("purple").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+		GameObject.Find("purple").GetComponent<ParticleSystem>().Play(); 
 		GameManager.Instance.fruitl = 0;
 		GameManager.Instance.saucel = 0;
 		GameManager.Instance.sprinklel = 0;
@@ -50,8 +50,8 @@ public class cupdecoration : MonoBehaviour {
 
 	void  changefruite(int n) 
 	{
-		(GameObject.Find("red").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
-		(GameObject.Find("hurrah").GetComponent("AudioSource") as AudioSource).Play();
+		GameObject.Find("red").GetComponent<ParticleSystem>().Play(); 
+		GameObject.Find("hurrah").GetComponent<AudioSource>().Play();
 		iTween.Pause(GameObject.Find("btn1"));
 		GameObject.Find("btn4").AddComponent<ScaleBtnEffect>();	
 		GameObject.Find("btn4").GetComponent<tk2dButton>().enabled =true;
@@ -85,8 +85,8 @@ public class cupdecoration : MonoBehaviour {
 
 	void  changesauce(int n) 
 	{
-		(GameObject.Find("yellow").GetComponent("ParticleSystem") as ParticleSystem).Play();
-		(GameObject.Find("amazing").GetComponent("AudioSource") as AudioSource).Play();
+		GameObject.Find("yellow").GetComponent<ParticleSystem>().Play();
+		GameObject.Find("amazing").GetComponent<AudioSource>().Play();
 		iTween.Pause(GameObject.Find("btn2"));
 		iTween.Pause(GameObject.Find("btn3"));
 		GameObject.Find("btn1").AddComponent<ScaleBtnEffect>();	
@@ -144,8 +144,8 @@ public class cupdecoration : MonoBehaviour {
 
 	void  changesprinkle(int n) 
 	{
-		(GameObject.Find("rbest").GetComponent("AudioSource") as AudioSource).Play();
-		(GameObject.Find("yellow").GetComponent("ParticleSystem") as ParticleSystem).Play();
+		GameObject.Find("rbest").GetComponent<AudioSource>().Play();
+		GameObject.Find("yellow").GetComponent<ParticleSystem>().Play();
 		iTween.Pause(GameObject.Find("btn4"));
 		shownext();
        	GameObject.Find("sprinklez").GetComponent<tk2dSprite>().color =  new Color32 (255,255,255,255);
@@ -179,8 +179,8 @@ public class cupdecoration : MonoBehaviour {
 	
 	
 	public void shownext()
-	{	(GameObject.Find("d1").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
-		(GameObject.Find("d2").GetComponent("ParticleSystem") as ParticleSystem).Play(); 
+	{	GameObject.Find("d1").GetComponent<ParticleSystem>().Play(); 
+		GameObject.Find("d2").GetComponent<ParticleSystem>().Play(); 
 		iTween.MoveTo(GameObject.Find ("Next"),iTween.Hash("x",1.7,"y",0.54,"delay",0.5f,"time",1f,"easetype", iTween.EaseType.easeOutElastic,"oncomplete", "","oncompletetarget", gameObject));
 		GameObject.Find("Next").AddComponent<ScaleBtnEffect>();
 	}
