@@ -20,7 +20,7 @@ static class Program
 				case "load": Engine.Load(word[1]); break;
 				case "add": Engine.Add(word[1], word[2]); break;
 				case "tag": Engine.Tag(word[1], word[2]); break;
-				case "click": Engine.Click(word[1], word[2], word.Length > 3 ? (object)int.Parse(word[3]) : null); break;
+				case "click": Engine.Click(word[1], word[2], word.Length > 3 ? int.Parse(word[3]) : null); break;
 				case "drag": Engine.Drag(word[1], Number(word[2]), Number(word[3])); break;
 				case "enter": Engine.Enter(word[1], word[2]); break;
 				case "exit": Engine.Exit(word[1], word[2]); break;
